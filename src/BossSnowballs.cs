@@ -1,0 +1,80 @@
+using System;
+using UnityEngine;
+
+public class BossSnowballs : MonoBehaviour
+{
+	private void Start()
+	{
+		// DropSnowball runs every 3 seconds after delay, but only drops while isEnabled.
+		base.InvokeRepeating("DropSnowball", (float)this.delay, 3f);
+	}
+
+	private void Update()
+	{
+		if ((float)this.disableAt >= this.hp.health)
+		{
+			this.isEnabled = false;
+		}
+		// Drops while health is at or below enableAt and above disableAt, e.g. enableAt 50 and
+		// disableAt 0.
+		if ((float)this.enableAt >= this.hp.health && (float)this.disableAt < this.hp.health)
+		{
+			this.isEnabled = true;
+		}
+	}
+
+	private void DropSnowball()
+	{
+		if (!this.isEnabled)
+		{
+			return;
+		}
+		// Rolls 0 to 9; an index past the array, an empty slot or a thrown snowball makes it roll
+		// again.
+		int num = UnityEngine.Random.Range(0, 10);
+		if (num >= this.snowballs.Length)
+		{
+			this.DropSnowball();
+			return;
+		}
+		snowballScript snowballScript = this.snowballs[num];
+		if (snowballScript != null)
+		{
+			if (!snowballScript.thrown)
+			{
+				// Colliders, pickup, visibility and physics come back with motion cleared, at a
+				// random x from -6 to 5.
+				snowballScript.gameObject.GetComponent<Collider2D>().enabled = true;
+				snowballScript.gameObject.GetComponentsInChildren<Collider2D>()[1].enabled = true;
+				snowballScript.canPickup = true;
+				snowballScript.rb.velocity = Vector3.zero;
+				snowballScript.sprite.enabled = true;
+				snowballScript.rb.isKinematic = false;
+				snowballScript.transform.eulerAngles = new Vector3(0f, 0f, 0f);
+				snowballScript.rb.velocity = new Vector3(0f, 0f, 0f);
+				snowballScript.rb.angularVelocity = 0f;
+				snowballScript.transform.localPosition = new Vector3((float)UnityEngine.Random.Range(-6, 6), 0f, 0f);
+			}
+			else
+			{
+				this.DropSnowball();
+			}
+		}
+		else
+		{
+			this.DropSnowball();
+		}
+	}
+
+	public snowballScript[] snowballs;
+
+	public BossHP hp;
+
+	public int disableAt;
+
+	public int enableAt;
+
+	public int delay;
+
+	public bool isEnabled;
+}
