@@ -5,11 +5,11 @@ public class EndWall : MonoBehaviour
 {
 	public void OpenWall()
 	{
-		// Distances change sign on each call, so a second call moves the wall back the way it
-		// came.
+		// Open takes the distances before they change sign, so a second call moves the wall back
+		// the way it came.
+		base.StartCoroutine("Open");
 		this.ydistance *= -1f;
 		this.xdistance *= -1f;
-		base.StartCoroutine("Open");
 	}
 
 	private IEnumerator Open()
