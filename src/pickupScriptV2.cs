@@ -20,13 +20,22 @@ public class pickupScriptV2 : MonoBehaviour
 			{
 				this.player = component;
 				this.onPlayer = true;
-				this.rb.isKinematic = true;
-				this.rb.velocity = Vector2.zero;
-				this.player.hasPickup = true;
-				this.player.currentPickup = base.gameObject;
-				this.dropUI.SetActive(true);
+				pickupScriptV2.Carry(base.gameObject, this.rb, this.player, this.dropUI);
 			}
 		}
+	}
+
+	/// <summary>
+	/// Puts item in the player's hands, held still on a kinematic body, and shows the Drop button.
+	/// snowballScript is carried the same way.
+	/// </summary>
+	public static void Carry(GameObject item, Rigidbody2D body, PlatformerCharacter2D player, GameObject dropUI)
+	{
+		body.isKinematic = true;
+		body.velocity = Vector2.zero;
+		player.hasPickup = true;
+		player.currentPickup = item;
+		dropUI.SetActive(true);
 	}
 
 	private void Update()

@@ -23,11 +23,7 @@ public class snowballScript : MonoBehaviour
 				this.player = component;
 				this.canPickup = false;
 				this.onPlayer = true;
-				this.rb.isKinematic = true;
-				this.rb.velocity = Vector2.zero;
-				this.player.hasPickup = true;
-				this.player.currentPickup = base.gameObject;
-				this.dropUI.SetActive(true);
+				pickupScriptV2.Carry(base.gameObject, this.rb, this.player, this.dropUI);
 			}
 		}
 		else if (this.thrown)
