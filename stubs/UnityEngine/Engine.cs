@@ -33,6 +33,8 @@ namespace UnityEngine
 		{
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
+			// A coroutine started during this frame has run to its first yield already.
+			List<(MonoBehaviour owner, IEnumerator routine)> resuming = routines.ToList();
 			foreach (MonoBehaviour behaviour in Behaviours().Where(b => !b.awoken))
 			{
 				behaviour.awoken = true;
@@ -52,7 +54,7 @@ namespace UnityEngine
 				body.transform.position = body.transform.position + (Vector3)(body.velocity * deltaTime);
 			}
 			Send("Update");
-			foreach ((MonoBehaviour owner, IEnumerator routine) entry in routines.ToList())
+			foreach ((MonoBehaviour owner, IEnumerator routine) entry in resuming)
 			{
 				if (!entry.owner.gameObject.activeInHierarchy || !entry.routine.MoveNext())
 				{
