@@ -120,15 +120,11 @@ namespace UnityEngine
 			set => this.gameObject.tag = value;
 		}
 
-		public bool CompareTag(string tag) => this.gameObject.CompareTag(tag);
-
 		public T GetComponent<T>() => this.gameObject.GetComponent<T>();
 
 		public T GetComponentInChildren<T>() => this.gameObject.GetComponentInChildren<T>();
 
 		public T[] GetComponentsInChildren<T>() => this.gameObject.GetComponentsInChildren<T>();
-
-		public T GetComponentInParent<T>() => this.gameObject.GetComponentInParent<T>();
 	}
 
 	/// <summary>
