@@ -25,12 +25,12 @@ public class BossSnowballs : MonoBehaviour
 
 	private void DropSnowball()
 	{
-		if (!this.isEnabled)
+		if (!this.isEnabled || !Array.Exists(this.snowballs, s => s != null && !s.thrown))
 		{
 			return;
 		}
 		// Rolls 0 to 9; an index past the array, an empty slot or a thrown snowball makes it roll
-		// again.
+		// again, so it drops only when some snowball is neither missing nor thrown.
 		int num = UnityEngine.Random.Range(0, 10);
 		if (num >= this.snowballs.Length)
 		{

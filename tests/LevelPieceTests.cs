@@ -135,6 +135,11 @@ public class LevelPieceTests : Level
 		Assert.Equal(90f, hp.health);
 		Run(2f);
 		Assert.True(snowball.sprite.enabled);
+		Touch(ball, player.gameObject);
+		player.Drop();
+		Run(3f);
+		Assert.True(snowball.thrown);
+		Touch(ball, target.gameObject);
 
 		hp.health = 55f;
 		Run(1.1f);
