@@ -57,7 +57,7 @@ public class AutoScroller : MonoBehaviour
 			{
 				this.Flip();
 			}
-			this.rb.AddForce(new Vector2(movex * 5f * this.maxSpeedX, this.rb.velocity.y));
+			this.rb.AddForce(new Vector2(movex * 5f * this.maxSpeedX, 0f));
 			// Caps x to ±5 and y to -30..20, so a velocity of (7, -40) becomes (5, -30).
 			if (this.rb.velocity.x > 5f)
 			{

@@ -95,7 +95,7 @@ public class PlayerTests : Level
 		Touch(zone, body);
 		Engine.Step(0.02f);
 		Assert.Equal(750f, scroller.jumpHeight);
-		Assert.InRange(body.velocity.y, 15f, 15.5f);
+		Assert.Equal(15f, body.velocity.y, 0.01f);
 		body.velocity = new Vector2(body.velocity.x, 0f);
 		Touch(zone, body);
 		Engine.Step(0.02f);
