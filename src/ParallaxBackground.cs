@@ -27,6 +27,14 @@ public class ParallaxBackground : MonoBehaviour
         SetLayers();
     }
 
+    void OnDestroy()
+    {
+        if (parallaxCamera != null)
+        {
+            parallaxCamera.onCameraTranslate -= Move;
+        }
+    }
+
     void SetLayers()
     {
         parallaxLayers.Clear();
