@@ -70,9 +70,9 @@ public class Shake : MonoBehaviour
                 transform.localPosition = new Vector3(xstart, ystart + ycoord * (currtime / starttime), 0);
             }
             currtime += Time.deltaTime;
-            // This assignment overwrites the one above each frame, so x and y both move from the
-            // start.
-            transform.localPosition = new Vector3(xstart + xcoord * (currtime / starttime), ystart + ycoord * (currtime / starttime), 0);
+            // y moves on to the new time; x stays where the branch above put it, so x waits for
+            // the halfway point.
+            transform.localPosition = new Vector3(transform.localPosition.x, ystart + ycoord * (currtime / starttime), 0);
             yield return null;
         }
         if(currtime >= starttime)
