@@ -9,7 +9,7 @@ public class AIScript : MonoBehaviour
 	private void Start()
 	{
 		this.rb = base.GetComponent<Rigidbody2D>();
-		base.GetComponent<Seeker>().StartPath(this.rb.position, this.target.position, new OnPathDelegate(this.OnPathComplete));
+		base.GetComponent<Seeker>().StartPath(this.rb.position, this.target.position, this.OnPathComplete);
 	}
 
 	private void OnPathComplete(Path p)

@@ -9,18 +9,18 @@ public class BossHP : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		if ((double)this.health <= 50.0 && !this.done)
+		if (this.health <= 50f && !this.done)
 		{
 			this.boss.SetActive(true);
 			base.StartCoroutine("Wait");
 			this.done = true;
 		}
-		if ((double)this.health > 50.0)
+		if (this.health > 50f)
 		{
 			this.boss.SetActive(false);
 			this.foot.SetActive(true);
 		}
-		if ((double)this.health <= 0.0 && !this.doOnce)
+		if (this.health <= 0f && !this.doOnce)
 		{
 			this.boss.GetComponentInChildren<Animator>().SetBool("Dead", true);
 			this.boss.SetActive(false);

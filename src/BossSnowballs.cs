@@ -6,18 +6,18 @@ public class BossSnowballs : MonoBehaviour
 	private void Start()
 	{
 		// DropSnowball runs every 3 seconds after delay, but only drops while isEnabled.
-		base.InvokeRepeating("DropSnowball", (float)this.delay, 3f);
+		base.InvokeRepeating("DropSnowball", this.delay, 3f);
 	}
 
 	private void Update()
 	{
-		if ((float)this.disableAt >= this.hp.health)
+		if (this.disableAt >= this.hp.health)
 		{
 			this.isEnabled = false;
 		}
 		// Drops while health is at or below enableAt and above disableAt, e.g. enableAt 50 and
 		// disableAt 0.
-		if ((float)this.enableAt >= this.hp.health && (float)this.disableAt < this.hp.health)
+		if (this.enableAt >= this.hp.health && this.disableAt < this.hp.health)
 		{
 			this.isEnabled = true;
 		}
@@ -53,7 +53,7 @@ public class BossSnowballs : MonoBehaviour
 				snowballScript.transform.eulerAngles = new Vector3(0f, 0f, 0f);
 				snowballScript.rb.velocity = new Vector3(0f, 0f, 0f);
 				snowballScript.rb.angularVelocity = 0f;
-				snowballScript.transform.localPosition = new Vector3((float)UnityEngine.Random.Range(-6, 6), 0f, 0f);
+				snowballScript.transform.localPosition = new Vector3(UnityEngine.Random.Range(-6, 6), 0f, 0f);
 			}
 			else
 			{
