@@ -31,29 +31,29 @@ public class BossSnowballs : MonoBehaviour
 		}
 		// Rolls 0 to 9; an index past the array, an empty slot or a thrown snowball makes it roll
 		// again, so it drops only when some snowball is neither missing nor thrown.
-		int num = UnityEngine.Random.Range(0, 10);
-		if (num >= this.snowballs.Length)
+		int index = UnityEngine.Random.Range(0, 10);
+		if (index >= this.snowballs.Length)
 		{
 			this.DropSnowball();
 			return;
 		}
-		snowballScript snowballScript = this.snowballs[num];
-		if (snowballScript != null)
+		snowballScript snowball = this.snowballs[index];
+		if (snowball != null)
 		{
-			if (!snowballScript.thrown)
+			if (!snowball.thrown)
 			{
 				// Colliders, pickup, visibility and physics come back with motion cleared, at a
 				// random x from -6 to 5.
-				snowballScript.gameObject.GetComponent<Collider2D>().enabled = true;
-				snowballScript.gameObject.GetComponentsInChildren<Collider2D>()[1].enabled = true;
-				snowballScript.canPickup = true;
-				snowballScript.rb.velocity = Vector3.zero;
-				snowballScript.sprite.enabled = true;
-				snowballScript.rb.isKinematic = false;
-				snowballScript.transform.eulerAngles = new Vector3(0f, 0f, 0f);
-				snowballScript.rb.velocity = new Vector3(0f, 0f, 0f);
-				snowballScript.rb.angularVelocity = 0f;
-				snowballScript.transform.localPosition = new Vector3(UnityEngine.Random.Range(-6, 6), 0f, 0f);
+				snowball.gameObject.GetComponent<Collider2D>().enabled = true;
+				snowball.gameObject.GetComponentsInChildren<Collider2D>()[1].enabled = true;
+				snowball.canPickup = true;
+				snowball.rb.velocity = Vector3.zero;
+				snowball.sprite.enabled = true;
+				snowball.rb.isKinematic = false;
+				snowball.transform.eulerAngles = new Vector3(0f, 0f, 0f);
+				snowball.rb.velocity = new Vector3(0f, 0f, 0f);
+				snowball.rb.angularVelocity = 0f;
+				snowball.transform.localPosition = new Vector3(UnityEngine.Random.Range(-6, 6), 0f, 0f);
 			}
 			else
 			{

@@ -20,9 +20,9 @@ public class CamShakeSimple : MonoBehaviour
 	{
 		if (this.shakeAmt > 0f)
 		{
-			float num = UnityEngine.Random.value * this.shakeAmt * 2f - this.shakeAmt;
+			float offset = UnityEngine.Random.value * this.shakeAmt * 2f - this.shakeAmt;
 			Vector3 position = this.transf.transform.position;
-			position.y += num;
+			position.y += offset;
 			this.transf.transform.position = position;
 		}
 	}

@@ -7,9 +7,9 @@ public class DoorCode : MonoBehaviour
 	/// </summary>
 	public void AttachToTarget()
 	{
-		pickupScriptV2 component = base.GetComponent<pickupScriptV2>();
-		component.onPlayer = false;
-		component.isEnabled = false;
+		pickupScriptV2 pickup = base.GetComponent<pickupScriptV2>();
+		pickup.onPlayer = false;
+		pickup.isEnabled = false;
 		this.attachtotar = true;
 	}
 

@@ -10,8 +10,8 @@ public class DoorCodeDetect : MonoBehaviour
 	{
 		if (other.tag == "Gem")
 		{
-			DoorCode componentInParent = other.gameObject.GetComponentInParent<DoorCode>();
-			componentInParent.AttachToTarget();
+			DoorCode doorCode = other.gameObject.GetComponentInParent<DoorCode>();
+			doorCode.AttachToTarget();
 			this.gemCounter++;
 			this.player.hasPickup = false;
 			this.player.currentPickup = null;

@@ -6,10 +6,10 @@ public class DropScript : MonoBehaviour
 	{
 		if (other.tag == "Fruit")
 		{
-			pickupScriptV2 componentInParent = other.gameObject.GetComponentInParent<pickupScriptV2>();
-			componentInParent.onPlayer = false;
-			componentInParent.isEnabled = false;
-			componentInParent.sprite.enabled = false;
+			pickupScriptV2 fruit = other.gameObject.GetComponentInParent<pickupScriptV2>();
+			fruit.onPlayer = false;
+			fruit.isEnabled = false;
+			fruit.sprite.enabled = false;
 			this.player.currentPickup = null;
 			this.player.hasPickup = false;
 			// counter starts at 1, so with required 3 the wall opens after two fruits.

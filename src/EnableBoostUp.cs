@@ -8,9 +8,9 @@ public class EnableBoostUp : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		foreach (AreaEffector2D areaEffector2D in this.boosts)
+		foreach (AreaEffector2D boost in this.boosts)
 		{
-			areaEffector2D.enabled = false;
+			boost.enabled = false;
 		}
 	}
 
@@ -18,9 +18,9 @@ public class EnableBoostUp : MonoBehaviour
 	{
 		if (other.tag == "Player")
 		{
-			foreach (AreaEffector2D areaEffector2D in this.boosts)
+			foreach (AreaEffector2D boost in this.boosts)
 			{
-				areaEffector2D.enabled = true;
+				boost.enabled = true;
 			}
 		}
 	}

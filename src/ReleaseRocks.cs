@@ -7,9 +7,9 @@ public class ReleaseRocks : MonoBehaviour
 	/// </summary>
 	public void DropRocks()
 	{
-		foreach (Rigidbody2D rigidbody2D in this.rocks)
+		foreach (Rigidbody2D rock in this.rocks)
 		{
-			rigidbody2D.isKinematic = false;
+			rock.isKinematic = false;
 		}
 	}
 

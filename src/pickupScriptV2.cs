@@ -15,10 +15,10 @@ public class pickupScriptV2 : MonoBehaviour
 	{
 		if (other.tag == "Player" && this.isEnabled && !this.onPlayer)
 		{
-			PlatformerCharacter2D component = other.GetComponent<PlatformerCharacter2D>();
-			if (!component.hasPickup)
+			PlatformerCharacter2D character = other.GetComponent<PlatformerCharacter2D>();
+			if (!character.hasPickup)
 			{
-				this.player = component;
+				this.player = character;
 				this.onPlayer = true;
 				pickupScriptV2.Carry(base.gameObject, this.rb, this.player, this.dropUI);
 			}

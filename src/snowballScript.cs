@@ -17,10 +17,10 @@ public class snowballScript : MonoBehaviour
 	{
 		if (other.tag == "Player")
 		{
-			PlatformerCharacter2D component = other.GetComponent<PlatformerCharacter2D>();
-			if (this.canPickup && !this.inactive && !component.hasPickup)
+			PlatformerCharacter2D character = other.GetComponent<PlatformerCharacter2D>();
+			if (this.canPickup && !this.inactive && !character.hasPickup)
 			{
-				this.player = component;
+				this.player = character;
 				this.canPickup = false;
 				this.onPlayer = true;
 				pickupScriptV2.Carry(base.gameObject, this.rb, this.player, this.dropUI);
